@@ -375,7 +375,7 @@ namespace ULPipe3 {
 			// Trimmed input is used, so patterns cannot begin or end with spaces.
 			if ( spec_before == "" || spec_after == "" ) {
 				this.lbl_state.Text = "置換前後の文字列の指定に誤りがあります。";
-				Zalmevio.Win32.CsWin32.CsBeep( Zalmevio.MbSounds.Warning);
+				Factory7.Win32.CsWin32.CsBeep( Factory7.MbSounds.Warning);
 				return false;
 			}
 
@@ -392,12 +392,12 @@ namespace ULPipe3 {
 			// the same number, which keeps _GetAsterPositionChar within range.
 			if ( nAsterBefore == 0 ) {
 				this.lbl_state.Text = "置換前文字列に * の指定がありません。";
-				Zalmevio.Win32.CsWin32.CsBeep( Zalmevio.MbSounds.Warning);
+				Factory7.Win32.CsWin32.CsBeep( Factory7.MbSounds.Warning);
 				return false;
 			}
 			if ( nAsterBefore != nAsterAfter ) {
 				this.lbl_state.Text = "置換前後の文字列の * の個数に差異があります。";
-				Zalmevio.Win32.CsWin32.CsBeep( Zalmevio.MbSounds.Warning);
+				Factory7.Win32.CsWin32.CsBeep( Factory7.MbSounds.Warning);
 				return false;
 			}
 

@@ -33,6 +33,12 @@ namespace ULPipe3
 		MemoUpdated			 = 211,	// 自動メモ更新通知モード
 		MemoUpdatedEz		   = 212,	// 簡易画面更新モード
 		MemoMoved				= 213,
+		MemoBackVisible			= 221,	// 背面に表示
+		MemoFrontVisible		= 222,	// 前面に表示
+		MemoHide				= 223,	// 非表示
+		MemoBackView			= 224,
+		MemoFrontView			= 225,
+		MemoShow				= 226,	// 表示
 
 		// プラギンstart
 		PluginStart1			= 301,
