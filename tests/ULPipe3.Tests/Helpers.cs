@@ -19,7 +19,8 @@ namespace ULPipe3.Tests
             string home = Path.Combine(Path.GetTempPath(), "ulpipe3-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            // Mono reads HOME once per process, XDG_CONFIG_HOME at every call.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
             return home;
         }
 
