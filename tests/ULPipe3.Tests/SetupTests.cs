@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Factory7.Win32;
+using Xunit;
+
+namespace ULPipe3.Tests
+{
+    public class SetupTests
+    {
+        /// <summary>
+        /// Opens the setup dialog through Form1 and runs the given steps on it once it is shown.
+        /// </summary>
+        internal static void WithSetupDialog(Form1 form, CFormBase sender, Action<Dialog_Setup> steps)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) => {
+                Dialog_Setup dlg = Application.OpenForms.OfType<Dialog_Setup>().FirstOrDefault();
+                if (dlg == null || !dlg.Visible) return;
+                timer.Stop();
+                steps(dlg);
+            };
+            timer.Start();
+            H.Call(form, "_ShowSetupDialog", sender);
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void OkAppliesChangedSheetsOnlyAndAddedLauncherEntryIsResolvedAndSaved()
+        {
+            H.NewHome();
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            List<CFormBase> panels = H.Get<List<CFormBase>>(form, "m_children");
+            Form_ChLaunch launch = (Form_ChLaunch)panels.Single(p => p.ChTypeName == "Launch");
+            List<LaunchSet> handed_in = launch.ListLaunch;
+            string progdir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+            Dialog_Setup seen = null;
+
+            WithSetupDialog(form, panels[0], dlg => {
+                seen = dlg;
+                Assert.Equal(1, H.Get<TabControl>(dlg, "tabControl1").SelectedIndex);
+                H.Get<NumericUpDown>(dlg, "num_width").Value = 64;
+                H.Get<CheckBox[][]>(dlg, "_chk_bits")[1][0].Checked = true;	// ダブルクリックで変換
+                H.Get<TabControl>(dlg, "tabControl1").SelectedIndex = 5;
+                H.Get<TextBox>(dlg, "txt_launch_name").Text = "エディタ";
+                H.Get<TextBox>(dlg, "txt_launch_prog").Text = "<PROGDIR>/ed";
+                H.Get<CheckBox>(dlg, "chk_launch_menu").Checked = true;
+                H.Click(dlg, "btn_launch_add");
+                Assert.Empty(handed_in);
+                H.Click(dlg, "btn_ok");
+            });
+
+            Assert.Equal(new[] { true, true, true }, new[] { seen.TouchedGeneral, seen.TouchedUplow, seen.TouchedLaunch });
+            Assert.False(seen.TouchedSpawnPanels || seen.TouchedStrconv || seen.TouchedFilinfo || seen.TouchedFilediv
+                         || seen.TouchedPasswd || seen.TouchedDtpMemo);
+            Assert.All(panels, p => Assert.Equal(64, p.Width));
+            Assert.Equal(64, panels[1].Left);
+            Assert.Equal((int)ActionValueUplow.EnableDoubleClick, ((Form_ChUplow)panels[0]).ActionParam);
+            Assert.Equal(progdir + "/ed", launch.ListLaunch.Single().Exec);
+            Assert.Equal("<PROGDIR>/ed", CsWin32.CsGetProfile("Launch.01", "Prog", "", Path.Combine(H.AppData, "Launch.ini")));
+            form.Close();
+        }
+    }
+}
