@@ -477,6 +477,8 @@ namespace ULPipe3
             // chk_launch_menu
             // 
             this.chk_launch_menu.AutoSize = true;
+            this.chk_launch_menu.Checked = true;
+            this.chk_launch_menu.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chk_launch_menu.Location = new System.Drawing.Point(170, 88);
             this.chk_launch_menu.Name = "chk_launch_menu";
             this.chk_launch_menu.Size = new System.Drawing.Size(200, 16);
