@@ -52,7 +52,7 @@ namespace ULPipe3
         private void btn_copy_Click(object sender, EventArgs e)
         {
             if ( txt_result.Text != "" ) {
-                Clipboard.SetText(txt_result.Text);
+                Clipboard.SetText(string.Join(Environment.NewLine, txt_result.Lines));
             }
         }
 
