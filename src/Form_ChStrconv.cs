@@ -396,6 +396,7 @@ namespace ULPipe3
 			_dictionary_ZenKana.Add('ソ', 'ｿ');
 			_dictionary_ZenKana.Add('タ', 'ﾀ');
 			_dictionary_ZenKana.Add('チ', 'ﾁ');
+			_dictionary_ZenKana.Add('ッ', 'ｯ');
 			_dictionary_ZenKana.Add('ツ', 'ﾂ');
 			_dictionary_ZenKana.Add('テ', 'ﾃ');
 			_dictionary_ZenKana.Add('ト', 'ﾄ');
@@ -634,6 +635,7 @@ namespace ULPipe3
 			_dictionary_HanKana.Add('ｿ', 'ソ');
 			_dictionary_HanKana.Add('ﾀ', 'タ');
 			_dictionary_HanKana.Add('ﾁ', 'チ');
+			_dictionary_HanKana.Add('ｯ', 'ッ');
 			_dictionary_HanKana.Add('ﾂ', 'ツ');
 			_dictionary_HanKana.Add('ﾃ', 'テ');
 			_dictionary_HanKana.Add('ﾄ', 'ト');
