@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -29,10 +31,36 @@ namespace ULPipe3.Tests
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SampleWorks\\ULPipe3"); }
         }
 
+        /// <summary>
+        /// Starts the program as Main does, with the given ULPipe3.ini text (null: none).
+        /// </summary>
+        public static Form1 Start(string ini)
+        {
+            NewHome();
+            if (ini != null)
+            {
+                Directory.CreateDirectory(AppData);
+                File.WriteAllText(Path.Combine(AppData, "ULPipe3.ini"), ini);
+            }
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Panel<T>(Form1 form) where T : CFormBase
+        {
+            return Get<List<CFormBase>>(form, "m_children").OfType<T>().Single();
+        }
+
         public static object Call(object target, string name, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return m.Invoke(target, args);
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(target, args);
+            }
+            throw new MissingMethodException(name);
         }
 
         public static T Get<T>(object target, string name)
@@ -49,6 +77,59 @@ namespace ULPipe3.Tests
         {
             Get<Button>(form, button).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Drops files on a form through its DragDrop event, as the desktop does.
+        /// </summary>
+        public static void Drop(Form target, params string[] files)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, files);
+            Call(target, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        public static void DoubleClick(Form target)
+        {
+            Call(target, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 20, 0));
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds (a worker's completion is posted to it).
+        /// </summary>
+        public static void Pump(Func<bool> done)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        public static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ulpipe3-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// Opens a modal dialog through the given call and runs the steps on it once it is shown.
+        /// </summary>
+        public static void WithDialog<T>(Action open, Action<T> steps) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) => {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dlg == null || !dlg.Visible) return;
+                timer.Stop();
+                steps(dlg);
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
         }
     }
 }

@@ -10,24 +10,6 @@ namespace ULPipe3.Tests
 {
     public class SetupTests
     {
-        /// <summary>
-        /// Opens the setup dialog through Form1 and runs the given steps on it once it is shown.
-        /// </summary>
-        internal static void WithSetupDialog(Form1 form, CFormBase sender, Action<Dialog_Setup> steps)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) => {
-                Dialog_Setup dlg = Application.OpenForms.OfType<Dialog_Setup>().FirstOrDefault();
-                if (dlg == null || !dlg.Visible) return;
-                timer.Stop();
-                steps(dlg);
-            };
-            timer.Start();
-            H.Call(form, "_ShowSetupDialog", sender);
-            timer.Dispose();
-        }
-
         [Fact]
         public void OkAppliesChangedSheetsOnlyAndAddedLauncherEntryIsResolvedAndSaved()
         {
@@ -41,7 +23,7 @@ namespace ULPipe3.Tests
             string progdir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
             Dialog_Setup seen = null;
 
-            WithSetupDialog(form, panels[0], dlg => {
+            H.WithDialog<Dialog_Setup>(() => H.Call(form, "_ShowSetupDialog", panels[0]), dlg => {
                 seen = dlg;
                 Assert.Equal(1, H.Get<TabControl>(dlg, "tabControl1").SelectedIndex);
                 H.Get<NumericUpDown>(dlg, "num_width").Value = 64;
