@@ -946,6 +946,7 @@ namespace ULPipe3
 			deskmemo.FormMemo		= form ;
 			deskmemo.Visible		= true ;
 			m_deskmemos.Add( deskmemo ) ;
+			m_touched_memo	= true ;
 
 			// The counter keeps growing for the whole session, so IDs are never reused even after
 			// a memo is deleted.
