@@ -26,6 +26,7 @@ namespace ULPipe3.Tests
             string ini = Path.Combine(H.AppData, "ULPipe3.ini");
             Assert.True(File.Exists(ini));
             Assert.Equal("Passwd", CsWin32.CsGetProfile("PanelSpawn", "Panel.6", "", ini));
+            Assert.False(File.Exists(Path.Combine(H.AppData, "DesktopMemo.bfm")));	// no memo touched
         }
 
         [Fact]
