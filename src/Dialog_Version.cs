@@ -72,7 +72,7 @@ namespace ULPipe3
 		{
 			InitializeComponent();
 			// バージョン番号はアセンブリから取得する
-			lbl_version.Text = "バージョン " + Application.ProductVersion;
+			lbl_version.Text = "バージョン " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
 		}
 		#endregion
 	}
