@@ -97,6 +97,20 @@ namespace ULPipe3.Tests
         }
 
         [Fact]
+        public void FiledivMergeOfUnnumberedFileIsRefusedWithBalloon()
+        {
+            Form1 form = H.Start("[Option.Filediv]\nActionMode=1\n");
+            Form_ChFilediv filediv = H.Panel<Form_ChFilediv>(form);
+            string file = Path.Combine(H.NewDir(), "memo.txt");
+            File.WriteAllText(file, "x");
+            H.Drop(filediv, file);
+            H.Pump(() => filediv.Cursor == Cursors.Arrow);
+            Assert.Equal("結合処理の対象外のファイルが含まれているため無視しました。", H.Get<NotifyIcon>(form, "notifyIcon1").BalloonTipText);
+            Assert.True(File.Exists(file));
+            form.Close();
+        }
+
+        [Fact]
         public void LaunchMenuFromLaunchIniStartsProgramWithArgsAndDropsPassFilesQuoted()
         {
             H.NewHome();

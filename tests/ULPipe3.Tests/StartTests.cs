@@ -47,6 +47,23 @@ namespace ULPipe3.Tests
         }
     }
 
+    public class VersionTests
+    {
+        [Fact]
+        public void VersionDialogShowsVersionAndHoldsTheGuardWhileOpen()
+        {
+            Form1 form = H.Start(null);
+            H.WithDialog<Dialog_Version>(() => H.Call(form, "_ShowVersionDialog"), dlg => {
+                Assert.Equal("バージョン 3.0.0.0", H.Get<Label>(dlg, "lbl_version").Text);
+                Assert.False(OverCall.LockHandling());	// a second tray or panel action is refused
+                H.Click(dlg, "btn_ok");
+            });
+            Assert.True(OverCall.LockHandling());
+            OverCall.UnlockHandling();
+            form.Close();
+        }
+    }
+
     /// <summary>
     /// The rules of the INI profile and of the password encryption that the jobs rest on.
     /// </summary>
