@@ -9,20 +9,11 @@ namespace ULPipe3.Tests
 {
     public class PasswdTests
     {
-        static Form_ChPasswd StartAndGetPanel(out Form1 form)
-        {
-            form = new Form1();
-            form.Show();
-            Application.DoEvents();
-            return (Form_ChPasswd)H.Get<List<CFormBase>>(form, "m_children").Single(p => p.ChTypeName == "Passwd");
-        }
-
         [Fact]
         public void SavedListIsReadBackEncryptedAndPickingHandsOverByMode()
         {
-            H.NewHome();
-            Form1 form;
-            Form_ChPasswd panel = StartAndGetPanel(out form);
+            Form1 form = H.Start(null);
+            Form_ChPasswd panel = H.Panel<Form_ChPasswd>(form);
             panel.ListPasswd = new List<PasswordSet> {
                 new PasswordSet("メール", "taro", "s3cret!", "", true),
                 new PasswordSet("<separator>", "", "", "", true),
@@ -35,7 +26,9 @@ namespace ULPipe3.Tests
             Assert.DoesNotContain("s3cret!", raw);
             Assert.DoesNotContain("pa55word", raw);
 
-            panel = StartAndGetPanel(out form);
+            form = new Form1();
+            form.Show();
+            panel = H.Panel<Form_ChPasswd>(form);
             Assert.Equal(new[] { "メール", "<separator>", "銀行" }, panel.ListPasswd.Select(p => p.RegisteredName));
             Assert.Equal(new[] { "taro", "", "hanako" }, panel.ListPasswd.Select(p => p.UserName));
             Assert.Equal(new[] { "s3cret!", "", "pa55word" }, panel.ListPasswd.Select(p => p.Password));

@@ -13,12 +13,9 @@ namespace ULPipe3.Tests
         [Fact]
         public void OkAppliesChangedSheetsOnlyAndAddedLauncherEntryIsResolvedAndSaved()
         {
-            H.NewHome();
-            Form1 form = new Form1();
-            form.Show();
-            Application.DoEvents();
+            Form1 form = H.Start(null);
             List<CFormBase> panels = H.Get<List<CFormBase>>(form, "m_children");
-            Form_ChLaunch launch = (Form_ChLaunch)panels.Single(p => p.ChTypeName == "Launch");
+            Form_ChLaunch launch = H.Panel<Form_ChLaunch>(form);
             List<LaunchSet> handed_in = launch.ListLaunch;
             string progdir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
             Dialog_Setup seen = null;
@@ -46,6 +43,22 @@ namespace ULPipe3.Tests
             Assert.Equal(progdir + "/ed", launch.ListLaunch.Single().Exec);
             Assert.Equal("<PROGDIR>/ed", CsWin32.CsGetProfile("Launch.01", "Prog", "", Path.Combine(H.AppData, "Launch.ini")));
             form.Close();
+        }
+
+        [Fact]
+        public void RemovingAPanelOnTheGeneralSheetRespawnsThePanelsAndIsSavedAtExit()
+        {
+            Form1 form = H.Start(null);
+            H.WithDialog<Dialog_Setup>(() => H.Call(form, "_ShowSetupDialog", new object[] { null }), dlg => {
+                H.Get<ListBox>(dlg, "lst_panels").SelectedIndex = 5;
+                H.Click(dlg, "btn_panel_remove");
+                H.Click(dlg, "btn_ok");
+            });
+            List<CFormBase> panels = H.Get<List<CFormBase>>(form, "m_children");
+            Assert.Equal(new[] { "Uplow", "Strconv", "Filinfo", "Filediv", "Launch" }, panels.Select(p => p.ChTypeName));
+            Assert.All(panels, p => Assert.True(p.Visible));
+            H.Call(form, "mnu_exit_Click", null, EventArgs.Empty);
+            Assert.Equal("", CsWin32.CsGetProfile("PanelSpawn", "Panel.6", "?", Path.Combine(H.AppData, "ULPipe3.ini")));
         }
     }
 }

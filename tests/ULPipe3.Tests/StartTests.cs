@@ -12,11 +12,8 @@ namespace ULPipe3.Tests
         [Fact]
         public void StartSpawnsDefaultPanelsAndExitWritesProfile()
         {
-            H.NewHome();
-            Form1 form = new Form1();
+            Form1 form = H.Start(null);
             Assert.True(Directory.Exists(H.AppData));
-            form.Show();
-            Application.DoEvents();
             List<CFormBase> panels = H.Get<List<CFormBase>>(form, "m_children");
             Assert.Equal(new[] { "Uplow", "Strconv", "Filinfo", "Filediv", "Launch", "Passwd" }, panels.Select(p => p.ChTypeName));
             Assert.All(panels, p => Assert.True(p.Visible));
@@ -32,14 +29,8 @@ namespace ULPipe3.Tests
         [Fact]
         public void NextStartReadsPanelNamesAndSizesFromProfile()
         {
-            H.NewHome();
-            Directory.CreateDirectory(H.AppData);
-            string ini = Path.Combine(H.AppData, "ULPipe3.ini");
-            File.WriteAllText(ini, "[PanelSpawn]\nPanel.1=Launch\nPanel.2=\nPanel.3=Uplow\nPanel.4=\nPanel.5=\nPanel.6=\n" +
-                                   "[PanelForm]\nWidth=64\nHeight=40\n");
-            Form1 form = new Form1();
-            form.Show();
-            Application.DoEvents();
+            Form1 form = H.Start("[PanelSpawn]\nPanel.1=Launch\nPanel.2=\nPanel.3=Uplow\nPanel.4=\nPanel.5=\nPanel.6=\n" +
+                                 "[PanelForm]\nWidth=64\nHeight=40\n");
             List<CFormBase> panels = H.Get<List<CFormBase>>(form, "m_children");
             Assert.Equal(new[] { "Launch", "Uplow" }, panels.Select(p => p.ChTypeName));
             Assert.Equal(new System.Drawing.Size(64, 40), panels[1].Size);
