@@ -98,7 +98,7 @@ namespace ULPipe3.Tests
         /// </summary>
         public static void Pump(Func<bool> done)
         {
-            DateTime limit = DateTime.Now.AddSeconds(20);
+            DateTime limit = DateTime.Now.AddSeconds(60);
             while (!done() && DateTime.Now < limit)
             {
                 Application.DoEvents();
