@@ -27,16 +27,11 @@ namespace Factory7.Win32
 	public static class CsWin32
 	{
 		/// <summary>
-		/// キーが押されているか（修飾キーのみ）
+		/// キーが押されているか（呼び出し元が問うのはShiftキーのみ）
 		/// </summary>
 		public static bool CsGetAsyncKeyState( Keys key )
 		{
-			switch( key ){
-				case Keys.ShiftKey :	return (Control.ModifierKeys & Keys.Shift) != 0 ;
-				case Keys.ControlKey :	return (Control.ModifierKeys & Keys.Control) != 0 ;
-				case Keys.Menu :		return (Control.ModifierKeys & Keys.Alt) != 0 ;
-				default :				return false ;
-			}
+			return key == Keys.ShiftKey && (Control.ModifierKeys & Keys.Shift) != 0 ;
 		}
 
 		public static void CsBeep( )
