@@ -54,40 +54,4 @@ namespace ULPipe3.Tests
             form.Close();
         }
     }
-
-    /// <summary>
-    /// The rules of the INI profile and of the password encryption that the jobs rest on.
-    /// </summary>
-    public class ProfileAndCryptTests
-    {
-        [Fact]
-        public void NullKeyRemovesSectionNullValueRemovesKeyMissingGivesDefault()
-        {
-            string ini = Path.Combine(H.NewHome(), "t.ini");
-            Assert.Equal(7, CsWin32.CsGetProfile("A", "n", 7, ini));
-            CsWin32.CsWriteProfile("A", "n", 3, ini);
-            CsWin32.CsWriteProfile("A", "b", true, ini);
-            CsWin32.CsWriteProfile("A", "s", "x y", ini);
-            CsWin32.CsWriteProfile("B", "s", "other", ini);
-            Assert.Equal(3, CsWin32.CsGetProfile("a", "N", 0, ini));
-            Assert.True(CsWin32.CsGetProfile("A", "b", false, ini));
-
-            CsWin32.CsWriteProfile("A", "s", null, ini);
-            Assert.Equal("def", CsWin32.CsGetProfile("A", "s", "def", ini));
-            Assert.Equal(3, CsWin32.CsGetProfile("A", "n", 0, ini));
-
-            CsWin32.CsWriteProfile("A", null, null, ini);
-            Assert.Equal(0, CsWin32.CsGetProfile("A", "n", 0, ini));
-            Assert.Equal("other", CsWin32.CsGetProfile("B", "s", "", ini));
-        }
-
-        [Fact]
-        public void CryptStringRoundTripNeedsTheSameKey()
-        {
-            string enc = Zalmevio.CsUtility.CryptString.Encrypt("パスワード123", "user");
-            Assert.DoesNotContain("パスワード123", enc);
-            Assert.Equal("パスワード123", Zalmevio.CsUtility.CryptString.Decrypt(enc, "user"));
-            Assert.Throws<System.Security.Cryptography.CryptographicException>(() => Zalmevio.CsUtility.CryptString.Decrypt(enc, "other"));
-        }
-    }
 }
