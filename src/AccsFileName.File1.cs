@@ -417,11 +417,13 @@ namespace ULPipe3 {
 				cdi.Viable = false;
 				cdi.DstFilename = "";
 
-				// Only a length check is made: non-asterisk characters of the before pattern are
-				// never compared with the filename, so any name of the same length is treated as
-				// matching. Example: pattern "IMG_**" with "ABCD12" yields the carried characters
-				// '1' and '2'.
-				if ( cdi.SrcFilename.Length != spec_before.Length ) {
+				// The name must have the before pattern's length and its non-asterisk characters.
+				// Example: pattern "IMG_**" matches "IMG_12", not "ABCD12".
+				bool	unmatched = ( cdi.SrcFilename.Length != spec_before.Length );
+				for ( int ix2 = 0; !unmatched && ix2 < spec_before.Length; ix2++ ) {
+					unmatched = ( spec_before[ix2] != '*' && spec_before[ix2] != cdi.SrcFilename[ix2] );
+				}
+				if ( unmatched ) {
 					item.BackColor = Color.LightGray;
 					item.SubItems[2].Text = "<spec unmatched>";
 					continue;
@@ -487,8 +489,9 @@ namespace ULPipe3 {
 					// Move fails if dst already exists; that failure shows as "rename error" and
 					// the remaining files are still processed.
 					File.Move(src, dst);
-					// The Candidate keeps its old SrcFilename after a successful rename, so a
-					// second run finds the source missing.
+					// The Candidate and its row take the new name, so a later pass starts from it.
+					cdi.SrcFilename = cdi.DstFilename;
+					item.SubItems[1].Text = cdi.DstFilename;
 					item.SubItems[0].Text = "ﾚ";
 					nRenamed++;
 				} catch {

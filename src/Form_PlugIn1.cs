@@ -300,6 +300,8 @@ namespace ULPipe3
                     }
                     try {
                         IO.File.Move(orgpathname, dstpathname);
+                        cand.SrcFilename = cand.DstFilename;
+                        item.SubItems[1].Text = cand.DstFilename;
                         item.SubItems[0].Text = "ﾚ";
                         exec_count++;
                     }

@@ -97,13 +97,15 @@ namespace ULPipe3.Tests
             Form_PlugIn3 plugin = H.Get<Form_PlugIn3>(form, "m_form_plugin3");
             string dir = H.NewDir();
             File.WriteAllText(Path.Combine(dir, "IMG_1234.jpg"), "x");
-            H.Drop(plugin, Path.Combine(dir, "IMG_1234.jpg"));
+            File.WriteAllText(Path.Combine(dir, "DSC_5678.jpg"), "x");
+            H.Drop(plugin, Path.Combine(dir, "IMG_1234.jpg"), Path.Combine(dir, "DSC_5678.jpg"));
             H.Get<TextBox>(plugin, "txt_beforespec").Text = "IMG_****.jpg";
             H.Get<TextBox>(plugin, "txt_afterspec").Text = "pic-****.jpg";
             H.Click(plugin, "btn_test");
-            Assert.Equal("pic-1234.jpg", H.Get<ListView>(plugin, "list_drops").Items[0].SubItems[2].Text);
+            ListView list = H.Get<ListView>(plugin, "list_drops");
+            Assert.Equal(new[] { "pic-1234.jpg", "<spec unmatched>" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
             H.Click(plugin, "btn_run");
-            Assert.Equal("pic-1234.jpg", Path.GetFileName(Directory.GetFiles(dir).Single()));
+            Assert.Equal(new[] { "DSC_5678.jpg", "pic-1234.jpg" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
 
             H.Get<TextBox>(plugin, "txt_afterspec").Text = "pic-***.jpg";
             H.Click(plugin, "btn_test");
