@@ -163,12 +163,17 @@ namespace ULPipe3
             {
                 string[] s = (string[])e.Data.GetData(DataFormats.FileDrop);
 
+                // One job at a time: both workers share the balloon message, and RunWorkerAsync
+                // throws while its worker is busy.
+                if (backgroundWorker1.IsBusy || backgroundWorker2.IsBusy)
+                {
+                    CsWin32.CsBeep();
+                    return;
+                }
                 // The cursor is set back in both RunWorkerCompleted handlers.
                 this.Cursor = Cursors.AppStarting;
                 if (_action_mode == 0)
                 {
-                    // A worker runs one job at a time. RunWorkerAsync throws
-                    // InvalidOperationException if the same worker is still busy.
                     backgroundWorker1.RunWorkerAsync(s);
                 }
                 else

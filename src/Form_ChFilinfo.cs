@@ -221,6 +221,8 @@ namespace ULPipe3
 		{
 			if(e.Data.GetDataPresent(DataFormats.FileDrop)) {
 				string[] drops = (string[])e.Data.GetData(DataFormats.FileDrop);
+				// RunWorkerAsync throws while the worker is still busy with an earlier drop.
+				if(backgroundWorker1.IsBusy) { CsWin32.CsBeep(); return; }
 				this.Cursor = Cursors.AppStarting;
 				// Collection runs off the UI thread. The cursor is restored in RunWorkerCompleted
 				// whether or not any output was produced.
@@ -400,7 +402,8 @@ namespace ULPipe3
 				}
 				foreach(string p in _list_folders) {
 					// An exception here, for example from a folder that cannot be accessed, ends
-					// the worker, so RunWorkerCompleted gets an error rather than a result.
+					// the worker, so RunWorkerCompleted gets an error rather than a result and
+					// clears what was gathered.
 					string[] pNew = Directory.GetDirectories(p);
 					if(pNew.Length > 0) lsPath.AddRange(pNew);
 					pNew = Directory.GetFiles(p);
@@ -537,7 +540,11 @@ namespace ULPipe3
 		// 情報採取完了
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			if(e.Cancelled == false) {
+			if(e.Error != null) {
+				_list_info.Clear();
+				_errstr_balloon = "ファイル情報の取得に失敗したため処理を中断しました。";
+			}
+			else if(e.Cancelled == false) {
 				// Runs on the UI thread, which the clipboard requires. The buffer is emptied
 				// afterwards because each run appends to it.
 				Clipboard.SetText(_sb_result.ToString());

@@ -734,6 +734,12 @@ namespace ULPipe3
                 // responsive; smaller drops run synchronously here.
                 if (drop_file_array.Length > 10)
                 {
+					// RunWorkerAsync throws while the worker is still busy with an earlier drop.
+					if (backgroundWorker1.IsBusy)
+					{
+						CsWin32.CsBeep();
+						return;
+					}
 					// The busy cursor is reset to Arrow in backgroundWorker1_RunWorkerCompleted.
 					this.Cursor = Cursors.AppStarting;
 					backgroundWorker1.RunWorkerAsync(drop_file_array);

@@ -51,6 +51,7 @@ namespace ULPipe3
                 else
                 {
                     mnu_exclude_alpha.Enabled = true;
+                    mnu_exclude_alpha.Checked = _exclude_zenalpha;
                 }
             }
         }
@@ -225,6 +226,12 @@ namespace ULPipe3
                 // keeps responding. The AppStarting cursor is reset in RunWorkerCompleted.
                 if (org_ary.Length > 10)    // background処理
                 {
+                    // RunWorkerAsync throws while the worker is still busy with an earlier drop.
+                    if (backgroundWorker1.IsBusy)
+                    {
+                        CsWin32.CsBeep();
+                        return;
+                    }
                     this.Cursor = Cursors.AppStarting;
                     backgroundWorker1.RunWorkerAsync(org_ary);
                 }
@@ -291,6 +298,7 @@ namespace ULPipe3
                 else
                 {
                     mnu_exclude_alpha.Enabled = true;
+                    mnu_exclude_alpha.Checked = _exclude_zenalpha;
                 }
 
                 this.Refresh();
@@ -401,9 +409,18 @@ namespace ULPipe3
                 return org_str;
             }
 
-            string org_dir = Path.GetDirectoryName(org_str);
-            string org_name = Path.GetFileNameWithoutExtension(org_str);
-            string org_ext = Path.GetExtension(org_str);
+            string org_dir, org_name, org_ext;
+            // Text that is no valid path, such as clipboard text, keeps its extension as it is.
+            try
+            {
+                org_dir = Path.GetDirectoryName(org_str);
+                org_name = Path.GetFileNameWithoutExtension(org_str);
+                org_ext = Path.GetExtension(org_str);
+            }
+            catch
+            {
+                return org_str;
+            }
             // Without an extension, no rename applies.
             if (org_ext == "")
             {

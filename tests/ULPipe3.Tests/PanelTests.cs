@@ -24,6 +24,17 @@ namespace ULPipe3.Tests
             Clipboard.SetText("Hello WORLD");
             H.DoubleClick(uplow);
             Assert.Equal("hello world", Clipboard.GetText());
+            // Text that is no path (a NUL in it) skips the jpeg rename and is still converted.
+            Clipboard.SetText("Photo\0.JPEG");
+            H.DoubleClick(uplow);
+            Assert.Equal("photo\0.jpeg", Clipboard.GetText());
+            // Over ten files go to the worker; a drop while it is busy is refused, not thrown.
+            string[] batch = Enumerable.Range(0, 11).Select(i => Path.Combine(dir, "B" + i + ".TXT")).ToArray();
+            foreach (string f in batch) File.WriteAllText(f, "b");
+            H.Drop(uplow, batch);
+            H.Drop(uplow, batch);
+            H.Pump(() => uplow.Cursor == Cursors.Arrow);
+            Assert.All(batch, f => Assert.True(File.Exists(f.ToLower())));
             uplow.ActionParam = (int)ActionValueUplow.EnableFileDrop;
             Clipboard.SetText("Hello WORLD");
             H.DoubleClick(uplow);
@@ -40,6 +51,12 @@ namespace ULPipe3.Tests
             File.WriteAllText(Path.Combine(dir, "ＡＢＣ１２３.txt"), "x");
             H.Drop(strconv, Path.Combine(dir, "ＡＢＣ１２３.txt"));
             Assert.Equal("ABC123.txt", Path.GetFileName(Directory.GetFiles(dir).Single()));
+            string[] batch = Enumerable.Range(0, 11).Select(i => Path.Combine(dir, "ＡＢ" + i + ".txt")).ToArray();
+            foreach (string f in batch) File.WriteAllText(f, "b");
+            H.Drop(strconv, batch);
+            H.Drop(strconv, batch);
+            H.Pump(() => strconv.Cursor == Cursors.Arrow);
+            Assert.Equal(12, Directory.GetFiles(dir).Count(f => Path.GetFileName(f).StartsWith("AB")));
 
             strconv.ActionMode = 1;
             Clipboard.SetText("ｶﾞｲﾄﾞﾌﾞｯｸ ﾊﾟﾝ");
@@ -57,10 +74,23 @@ namespace ULPipe3.Tests
             string dir = H.NewDir();
             File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
             File.WriteAllText(Path.Combine(dir, "b.txt"), "bb");
+            string csv = "\"FileName\"\r\n\"b.txt\"\r\n\"a.txt\"\r\n";
+            Clipboard.SetText("-");
+            H.Drop(filinfo, dir);
+            H.Drop(filinfo, dir);
+            H.Pump(() => Clipboard.GetText() != "-");
+            Assert.Equal(csv, Clipboard.GetText());
+
+            // A folder gone before it is listed ends the scan with a balloon; what it had gathered
+            // stays out of the next drop.
+            NotifyIcon tray = H.Get<NotifyIcon>(form, "notifyIcon1");
+            H.Drop(filinfo, Path.Combine(dir, "a.txt"), Path.Combine(dir, "gone"));
+            H.Pump(() => tray.BalloonTipText == "ファイル情報の取得に失敗したため処理を中断しました。");
+            Assert.Equal(csv, Clipboard.GetText());
             Clipboard.SetText("-");
             H.Drop(filinfo, dir);
             H.Pump(() => Clipboard.GetText() != "-");
-            Assert.Equal("\"FileName\"\r\n\"b.txt\"\r\n\"a.txt\"\r\n", Clipboard.GetText());
+            Assert.Equal(csv, Clipboard.GetText());
 
             filinfo.ActionMode = 1;
             H.Drop(filinfo, dir);
@@ -82,6 +112,7 @@ namespace ULPipe3.Tests
             new Random(1).NextBytes(bytes);
             File.WriteAllBytes(src, bytes);
 
+            H.Drop(filediv, src);
             H.Drop(filediv, src);
             H.Pump(() => filediv.Cursor == Cursors.Arrow);
             string[] pieces = Directory.GetFiles(dir).OrderBy(n => n).ToArray();
