@@ -340,6 +340,7 @@ namespace ULPipe3
             int finfiles = (int)((total_size + blocksize - 1) / blocksize);
             if (finfiles > 9999)
             {
+                fsRead.Close();
                 errno = -1;
                 return false;
             }
@@ -463,12 +464,14 @@ namespace ULPipe3
                 byte[] bDatas;
                 try
                 {
-                    fs = new FileStream(workfile, FileMode.Open, FileAccess.Read);
-                    br = new BinaryReader(fs);
-                    // Each chunk is read into memory in full.
-                    bDatas = br.ReadBytes((int)fs.Length);
-                    br.Close();
-                    fs.Close();
+                    using (fs = new FileStream(workfile, FileMode.Open, FileAccess.Read))
+                    {
+                        br = new BinaryReader(fs);
+                        // Each chunk is read into memory in full.
+                        bDatas = br.ReadBytes((int)fs.Length);
+                        br.Close();
+                        fs.Close();
+                    }
                 }
                 catch(Exception e)
                 {
@@ -509,14 +512,15 @@ namespace ULPipe3
             try
             {
                 // FileMode.Create overwrites an existing file. A null bdt leaves it empty.
-                FileStream fs = new FileStream(fnm, FileMode.Create, FileAccess.Write);
-
-                if (bdt != null)
+                using (FileStream fs = new FileStream(fnm, FileMode.Create, FileAccess.Write))
                 {
-                    fs.Write(bdt, 0, bdt.Length);
-                }
+                    if (bdt != null)
+                    {
+                        fs.Write(bdt, 0, bdt.Length);
+                    }
 
-                fs.Close();
+                    fs.Close();
+                }
             }
             catch(Exception e)
             {
@@ -541,11 +545,12 @@ namespace ULPipe3
             try
             {
                 // FileMode.Append creates the file if it is missing.
-                FileStream fs = new FileStream(fnm, FileMode.Append, FileAccess.Write);
+                using (FileStream fs = new FileStream(fnm, FileMode.Append, FileAccess.Write))
+                {
+                    fs.Write(bdt, 0, bdt.Length);
 
-                fs.Write(bdt, 0, bdt.Length);
-
-                fs.Close();
+                    fs.Close();
+                }
             }
             catch (Exception e)
             {

@@ -470,6 +470,7 @@ namespace ULPipe3
                             {
                                 Bitmap ico = iter.Icon.ToBitmap();
                                 Bitmap ico16 = Imaging7.ResizeBitmap(ico, _menuico_size.Width, _menuico_size.Height);
+                                ico.Dispose();
                                 iter.MenuItem = new ToolStripMenuItem(iter.RegisteredName, ico16);
                             }
                             catch

@@ -147,9 +147,10 @@ namespace ULPipe3
 			BinaryFormatter bf = new BinaryFormatter();
 
 			try {
-				FileStream fs = new FileStream(fnm, FileMode.Create, FileAccess.Write);
-				bf.Serialize(fs, obj);
-				fs.Close();
+				using (FileStream fs = new FileStream(fnm, FileMode.Create, FileAccess.Write)) {
+					bf.Serialize(fs, obj);
+					fs.Close();
+				}
 				}
 			catch {
 				return false;
@@ -167,10 +168,11 @@ namespace ULPipe3
 			BinaryFormatter bf = new BinaryFormatter();
 			FileStream fs;
 			try {
-				fs = new FileStream(fnm, FileMode.Open, FileAccess.Read);
-				object obj = bf.Deserialize(fs);
-				fs.Close();
-				return obj;
+				using (fs = new FileStream(fnm, FileMode.Open, FileAccess.Read)) {
+					object obj = bf.Deserialize(fs);
+					fs.Close();
+					return obj;
+				}
 				}
 			catch {
 				return null;
