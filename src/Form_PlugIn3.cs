@@ -22,7 +22,7 @@ namespace ULPipe3 {
 			}
 		}
 
-		private List<Form_PlugIn3.Candidate> _list_candidate = new List<Form_PlugIn3.Candidate>();
+		private List<Candidate> _list_candidate = new List<Candidate>();
 
 		private System.ComponentModel.IContainer components;
 		private Panel panel1;
@@ -275,13 +275,13 @@ namespace ULPipe3 {
 						pathname = Path.GetDirectoryName(ps);
 						fname = Path.GetFileName(ps);
 
-						this._list_candidate.Add( new Form_PlugIn3.Candidate(ps, pathname, fname));
+						this._list_candidate.Add( new Candidate(ps, pathname, fname));
 
-						ListViewItem	wlvi2 = new ListViewItem("");
-						wlvi2.SubItems.Add(fname);
-						wlvi2.SubItems.Add("");
+						ListViewItem	item = new ListViewItem("");
+						item.SubItems.Add(fname);
+						item.SubItems.Add("");
 
-						this.list_drops.Items.Add(wlvi2);
+						this.list_drops.Items.Add(item);
 					}
 				}
 			}
@@ -363,7 +363,7 @@ namespace ULPipe3 {
 			Close();
 		}
 		private bool	_IsContain(string fnm) {
-			foreach ( Form_PlugIn3.Candidate ci in this._list_candidate) {
+			foreach ( Candidate ci in this._list_candidate) {
 				if ( fnm == ci.OrgPathname ) return true;
 			}
 			return false;
@@ -404,7 +404,7 @@ namespace ULPipe3 {
 			return true;
 		}
 		private int		_SpecString_Replace(bool live, string spec_before, string spec_after) {
-			Form_PlugIn3.Candidate	cdi;
+			Candidate				cdi;
 			ListViewItem			item;
 			int	nReplaced = 0;
 			for ( int ix = 0; ix < _list_candidate.Count; ix++ ) {
