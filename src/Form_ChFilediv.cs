@@ -172,7 +172,7 @@ namespace ULPipe3
                 }
                 // The cursor is set back in both RunWorkerCompleted handlers.
                 this.Cursor = Cursors.AppStarting;
-                if (_action_mode == 0)
+                if (_action_mode == (int)ActionValueFilediv.Divide)
                 {
                     backgroundWorker1.RunWorkerAsync(s);
                 }
@@ -190,7 +190,7 @@ namespace ULPipe3
             if ((e.Button == MouseButtons.Right) && (CsWin32.CsGetAsyncKeyState(Keys.ShiftKey) == false))
             {
                 // The size and delete menu is offered only in divide mode.
-                if (_action_mode == 0)
+                if (_action_mode == (int)ActionValueFilediv.Divide)
                 {
                     contextMenuStrip_filediv.Show(this, e.Location);
                 }
@@ -207,9 +207,9 @@ namespace ULPipe3
             {
                 // Each Shift+double-click toggles between 0 and 1. Refresh redraws the icon for
                 // the new mode.
-                if (++_action_mode > 1)
+                if (++_action_mode > (int)ActionValueFilediv.MaxValue)
                 {
-                    _action_mode = 0;
+                    _action_mode = (int)ActionValueFilediv.MinValue;
                 }
                 this.Refresh();
             }

@@ -247,7 +247,7 @@ namespace ULPipe3
 			if(CsWin32.CsGetAsyncKeyState(Keys.ShiftKey) != false) {
 				// Shift+double-click toggles between CSV (0) and HTML (1), and the repaint shows
 				// the matching icon.
-				if(++_action_mode > 1) _action_mode = 0;
+				if(++_action_mode > (int)ActionValueFilinfo.MaxValue) _action_mode = (int)ActionValueFilinfo.MinValue;
 				this.Refresh();
 			}
 		}
@@ -422,7 +422,7 @@ namespace ULPipe3
 			// 出力列数
 			int icol = 1;
 			StringBuilder sb = new StringBuilder();
-			if(_action_mode == 0) {
+			if(_action_mode == (int)ActionValueFilinfo.OutCsv) {
 				if(_show_directory != false) {
 					_sb_result.Append("\"Directory\"");
 				}

@@ -816,9 +816,9 @@ namespace ULPipe3
 			{
 				// The mode wraps at 1 because _icon holds only two entries and OnPaint indexes it
 				// with _action_mode.
-				if (++_action_mode > 1)
+				if (++_action_mode > (int)ActionValueStrconv.MaxValue)
 				{
-					_action_mode = 0;
+					_action_mode = (int)ActionValueStrconv.MinValue;
 				}
 				Refresh();
 			}
@@ -909,7 +909,7 @@ namespace ULPipe3
 		}
 
 		/// <summary>
-		/// Picks the direction from _action_mode: MinValue converts to half-width, ToZen to
+		/// Picks the direction from _action_mode: ToHan converts to half-width, ToZen to
 		/// full-width, and any other value returns the input unchanged. An empty string is returned
 		/// as is.
 		/// </summary>
@@ -923,7 +923,7 @@ namespace ULPipe3
 			string	cnv_str;
 			switch ((ActionValueStrconv)_action_mode)
 			{
-				case ActionValueStrconv.MinValue:
+				case ActionValueStrconv.ToHan:
 					cnv_str = _ConvertHanCase(org_str);
 					break;
 

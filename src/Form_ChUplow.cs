@@ -43,7 +43,7 @@ namespace ULPipe3
                 _action_mode = value;
                 // Mode 2 is the title-case branch, and _ConvertTitleCase never reads the
                 // full-width exclusion, so the option is cleared and greyed out to match.
-                if (_action_mode == 2)
+                if (_action_mode == (int)ActionValueUplow.ToTitle)
                 {
                     mnu_exclude_alpha.Checked = false;
                     mnu_exclude_alpha.Enabled = false;
@@ -83,7 +83,7 @@ namespace ULPipe3
                 }
                 // The full-width exclusion is not saved in mode 2, which matches the disabled menu
                 // item.
-                if (_exclude_zenalpha && _action_mode != 2)
+                if (_exclude_zenalpha && _action_mode != (int)ActionValueUplow.ToTitle)
                 {
                     _action_param |= ActionValueUplow.ExcludeZenAlpha;
                 }
@@ -286,11 +286,11 @@ namespace ULPipe3
             if (CsWin32.CsGetAsyncKeyState(Keys.ShiftKey))    // Shiftキー押しながらのダブルクリック
             {
                 this._action_mode++;
-                if (_action_mode > 2)
+                if (_action_mode > (int)ActionValueUplow.MaxValue)
                 {
-                    _action_mode = 0;
+                    _action_mode = (int)ActionValueUplow.MinValue;
                 }
-                if (_action_mode == 2)
+                if (_action_mode == (int)ActionValueUplow.ToTitle)
                 {
                     mnu_exclude_alpha.Checked = false;
                     mnu_exclude_alpha.Enabled = false;
@@ -501,7 +501,7 @@ namespace ULPipe3
             // "no change" for callers.
             switch ((ActionValueUplow)this._action_mode)
             {
-                case ActionValueUplow.MinValue:
+                case ActionValueUplow.ToLower:
                     destination = this._ConvertLowerCase(work_str);
                     break;
                 case ActionValueUplow.ToUpper:
