@@ -274,7 +274,7 @@ namespace ULPipe3
             // of the click.
             if (e.Button == MouseButtons.Right && CsWin32.CsGetAsyncKeyState(Keys.ShiftKey))
             {
-                contextMenuStrip_base.Show((Control)this, e.Location);
+                contextMenuStrip_base.Show(this, e.Location);
             }
         }
 

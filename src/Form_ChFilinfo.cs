@@ -52,8 +52,8 @@ namespace ULPipe3
 			}
 			set {
 				_action_param = (ActionValueFilinfo)value;
-				_sort_order = ((int)_action_param & 0x0F);
-				_sort_type = ((int)_action_param & 0xF0);
+				_sort_order = (int)(_action_param & ActionValueFilinfo.SortMASK1);
+				_sort_type = (int)(_action_param & ActionValueFilinfo.SortMASK2);
 				_show_recursive = (_action_param & ActionValueFilinfo.FindRecursive)==0 ? false : true;
 				_show_directory = (_action_param & ActionValueFilinfo.ShowDirectory)==0 ? false : true;
 				_show_filesize = (_action_param & ActionValueFilinfo.ShowFileSize)==0 ? false : true;
@@ -254,7 +254,7 @@ namespace ULPipe3
 
 		private void mnu_inf_sort_order_Click(object sender, EventArgs e)
 		{
-			if((ToolStripMenuItem)sender == mnu_inf_sort_descend)
+			if(sender == mnu_inf_sort_descend)
 				_sort_order = (int)ActionValueFilinfo.SortDescend;
 			else
 				_sort_order = (int)ActionValueFilinfo.SortAscend;
@@ -264,11 +264,11 @@ namespace ULPipe3
 
 		private void mnu_inf_sort_type_Click(object sender, EventArgs e)
 		{
-			if((ToolStripMenuItem)sender == mnu_inf_sort_ext)
+			if(sender == mnu_inf_sort_ext)
 				_sort_type = (int)ActionValueFilinfo.SortExtension;
-			else if((ToolStripMenuItem)sender == mnu_inf_sort_time)
+			else if(sender == mnu_inf_sort_time)
 				_sort_type = (int)ActionValueFilinfo.SortFileTime;
-			else if((ToolStripMenuItem)sender == mnu_inf_sort_size)
+			else if(sender == mnu_inf_sort_size)
 				_sort_type = (int)ActionValueFilinfo.SortFileSize;
 			else
 				_sort_type = (int)ActionValueFilinfo.SortPathName;
