@@ -634,8 +634,7 @@ namespace ULPipe3
 
             if (_errstr_balloon != "")
             {
-                BalloonTip blt = new BalloonTip(ToolTipIcon.Warning, _errstr_balloon);
-                OnBalloonNotify(blt);
+                OnBalloonNotify(new BalloonTip(ToolTipIcon.Warning, _errstr_balloon));
             }
         }
 
@@ -698,8 +697,7 @@ namespace ULPipe3
 
             if (_errstr_balloon != "")
             {
-                BalloonTip blt = new BalloonTip(ToolTipIcon.Warning, _errstr_balloon);
-                OnBalloonNotify(blt);
+                OnBalloonNotify(new BalloonTip(ToolTipIcon.Warning, _errstr_balloon));
             }
         }
     }

@@ -197,8 +197,7 @@ namespace ULPipe3
             if (_list_launchIcon.Count == 0) { return; }
 
             string prog, args;
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
                 case Keys.Return:
 

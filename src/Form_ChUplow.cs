@@ -543,17 +543,13 @@ namespace ULPipe3
             if (_exclude_zenalpha)
             {
                 StringBuilder sb = new StringBuilder();
-                char c;
-                char cx;
-                foreach (char ch in str)
+                foreach (char c in str)
                 {
-                    c = ch;
                     // Only ASCII A-Z are lowered here, so full-width and Greek letters pass
                     // through unchanged when the exclusion is on.
                     if (c >= 'A' && c <= 'Z')
                     {
-                        cx = ci.TextInfo.ToLower(c);
-                        sb.Append(cx);
+                        sb.Append(ci.TextInfo.ToLower(c));
                     }
                     else
                     {
@@ -573,16 +569,12 @@ namespace ULPipe3
             if (this._exclude_zenalpha)
             {
                 StringBuilder sb = new StringBuilder();
-                char c;
-                char cx;
-                foreach (char ch in str)
+                foreach (char c in str)
                 {
-                    c = ch;
                     // This is the same ASCII-only rule as the lower-case path, with a-z raised.
                     if (c >= 'a' && c <= 'z')
                     {
-                        cx = ci.TextInfo.ToUpper(c);
-                        sb.Append(cx);
+                        sb.Append(ci.TextInfo.ToUpper(c));
                     }
                     else
                     {

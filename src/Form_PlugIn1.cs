@@ -209,13 +209,12 @@ namespace ULPipe3
             for ( int i = 0; i < digitnum; i++ ) {
                 formatstr += "0";
             }
-            int valpos0 = specstr.IndexOf('*');
+            int valpos = specstr.IndexOf('*');
             int valpos1 = specstr.LastIndexOf('*');
-            if ( valpos0 < 0 || valpos0 != valpos1 ) { // '*' の指定は1個であることを要求する
+            if ( valpos < 0 || valpos != valpos1 ) { // '*' の指定は1個であることを要求する
                 return -1;
             }
-            int valpos = valpos0;
-            int lenleft = specstr.Length - valpos0 - 1;
+            int lenleft = specstr.Length - valpos - 1;
 
             for ( int i = 0; i < _list_candidate.Count; i++ ) {
                 Candidate cand = _list_candidate[i];

@@ -164,8 +164,7 @@ namespace ULPipe3
 		//--------------------------------------------------------
 		public object Clone()
 		{
-			LaunchSet new_lch = new LaunchSet(_registered, _prog, _exec, _args, _allowdrop, _showflag, true);
-			return new_lch;
+			return new LaunchSet(_registered, _prog, _exec, _args, _allowdrop, _showflag, true);
 		}
 	}
 }

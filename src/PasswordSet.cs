@@ -115,8 +115,7 @@ namespace ULPipe3
 		//--------------------------------------------------------
 		public object Clone()
 		{
-			PasswordSet new_pws = new PasswordSet(_registered, _username, _password, _comment, _showflag);
-			return new_pws;
+			return new PasswordSet(_registered, _username, _password, _comment, _showflag);
 		}
 
 		//--------------------------------------------------------
