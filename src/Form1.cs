@@ -1329,8 +1329,7 @@ namespace ULPipe3
 			// falling back to the default.
 			for( int i = 1 ; i <= MAX_PANEL ; i ++ ){
 				string anchor1 = String.Format(  "Panel.{0}", i ) ;
-				string	work1 = spawndef[i-1] ;
-				string child_class = CsWin32.CsGetProfile( "PanelSpawn", anchor1, work1 , profnm ) ;
+				string child_class = CsWin32.CsGetProfile( "PanelSpawn", anchor1, spawndef[i-1] , profnm ) ;
 				if( child_class != "" ){
 					m_spawn_child_names.Add( child_class ) ;
 				}
