@@ -1488,7 +1488,7 @@ namespace ULPipe3
 	/// <summary>
 	/// 子工程ウィンドウを生成する
 	/// </summary>
-		private void _SpawnPanels( List<string> spwan_list)
+		private void _SpawnPanels( List<string> spawn_list)
 		{
 			//	既存の子工程ウィンドウフォームを可能なら解体する。
 			for( int i = 0 ; i < m_children.Count ; i ++ ) {
@@ -1511,7 +1511,7 @@ namespace ULPipe3
 			m_children.Clear() ;
 
 			//　コンストラクト
-			foreach( string formname in spwan_list ){
+			foreach( string formname in spawn_list ){
 				// Names that match no case are skipped without error. The saved name list can
 				// therefore hold unknown entries that produce no panel.
 				switch( formname ){
