@@ -1313,12 +1313,12 @@ namespace ULPipe3
 			m_panel0_left		= CsWin32.CsGetProfile( "PanelForm", "Left", 0 , profnm ) ;
 
 			//	子工程配置方法
-			if( align >= 0 && align <= 3 ){	//　不正値検査
+			if( align >= 0 && align <= (int)ChildAlignment.Up ){	//　不正値検査
 				m_child_alignment = (ChildAlignment)align ;
 			}
 
 			//	子工程の枠スタイル
-			if( style >= 0 && style <= 4 ){	//　不正値検査
+			if( style >= 0 && style <= (int)PanelBorderStyle.Modern ){	//　不正値検査
 				m_child_borderstyle = (PanelBorderStyle)style ;
 			}
 
